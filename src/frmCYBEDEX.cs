@@ -626,6 +626,106 @@ namespace CYBEDEX
             }
         } // End method GenerarArchivo
 
+        /// <summary>
+        /// Writes TablaVirtual to RutaGuardarArchivoListado in the format of the filter that
+        /// pTipoArchivo holds: tab separated text, XML or an Excel 97-2003 workbook.
+        /// </summary>
+        private void ExportarListado(string pTipoArchivo, BackgroundWorker pWorker, DoWorkEventArgs pE)
+        {
+            if (pWorker.CancellationPending)
+            {
+                pE.Cancel = true;
+                return;
+            }
+
+            try
+            {
+                TotalColumnas = TablaVirtual.Columns.Count;
+                ContadorFilasExportadas = 0;
+
+                if (pTipoArchivo.EndsWith("*.txt"))
+                {
+                    using (StreamWriter Escritor = new StreamWriter(RutaGuardarArchivoListado))
+                    {
+                        // The first line holds the column names, separated by a tab
+                        FilaColumnasExportar = TablaVirtual.Columns[0].ColumnName;
+                        for (int i = 1; i < TotalColumnas; i++)
+                            FilaColumnasExportar += "\t" + TablaVirtual.Columns[i].ColumnName;
+                        Escritor.WriteLine(FilaColumnasExportar);
+
+                        // One line per file
+                        foreach (DataRow RecFila in TablaVirtual.Rows)
+                        {
+                            if (pWorker.CancellationPending)
+                            {
+                                pE.Cancel = true;
+                                break;
+                            }
+
+                            FilaDatosExportar = string.Join("\t", RecFila.ItemArray);
+                            Escritor.WriteLine(FilaDatosExportar);
+
+                            ContadorFilasExportadas += 1;
+                            this.backgroundWorker1.ReportProgress(6);
+                        }
+                    }
+                }
+                else if (pTipoArchivo.EndsWith("*.xml"))
+                {
+                    this.backgroundWorker1.ReportProgress(7);
+
+                    // WriteXml needs the table name, which names the element of each file
+                    TablaVirtual.TableName = "ARCHIVO";
+                    TablaVirtual.WriteXml(RutaGuardarArchivoListado, XmlWriteMode.WriteSchema);
+                }
+                else if (pTipoArchivo.EndsWith("*.xls"))
+                {
+                    // A new Excel application with a new workbook and its first worksheet
+                    ExcelAplicacion = new Microsoft.Office.Interop.Excel.Application();
+                    ExcelLibroTrabajo = ExcelAplicacion.Workbooks.Add();
+                    ExcelHoja = (Worksheet)ExcelLibroTrabajo.ActiveSheet;
+                    ExcelRangoCelda = ExcelHoja.Cells;
+
+                    // The column names go in the first row
+                    for (int i = 0; i < TotalColumnas; i++)
+                        ExcelRangoCelda[1, i + 1] = TablaVirtual.Columns[i].ColumnName;
+
+                    // One row per file below the column names
+                    ContadorFilasExcel = 1;
+                    foreach (DataRow RecFila in TablaVirtual.Rows)
+                    {
+                        if (pWorker.CancellationPending)
+                        {
+                            pE.Cancel = true;
+                            break;
+                        }
+
+                        ContadorFilasExcel += 1;
+                        for (int i = 0; i < TotalColumnas; i++)
+                            ExcelRangoCelda[ContadorFilasExcel, i + 1] = RecFila[i];
+
+                        ContadorFilasExportadas += 1;
+                        this.backgroundWorker1.ReportProgress(6);
+                    }
+
+                    // Save as an Excel 97-2003 workbook, then close it and quit Excel
+                    ExcelLibroTrabajo.SaveAs(RutaGuardarArchivoListado, XlFileFormat.xlExcel8);
+                    ExcelLibroTrabajo.Close();
+                    ExcelAplicacion.Quit();
+                }
+
+                // End of process
+                this.backgroundWorker1.ReportProgress(9);
+            }
+            catch (Exception Ex)
+            {
+                boolExisteError = true;
+                backgroundWorker1.CancelAsync();
+
+                MessageBox.Show("Ocurrió un error al intentar exportar el listado de archivos: " + Ex.Message, "WELNETRA LIST", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        } // End method ExportarListado
+
         private void ConectarACarpetaSeleccionada(BackgroundWorker ppWorker, DoWorkEventArgs ppE)
         {
             if (ppWorker.CancellationPending)
