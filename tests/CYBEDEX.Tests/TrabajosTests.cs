@@ -109,15 +109,16 @@ namespace CYBEDEX.Tests
         }
 
         /// <summary>
-        /// Chooses the test folder and the save path, ticks the extension column and generates.
+        /// Chooses the test folder and the save path, ticks the extension column and generates;
+        /// enCurso runs once while the run is active.
         /// </summary>
-        private static void GenerarCon(Formulario f, string carpeta, string archivo, string tipo)
+        private static void GenerarCon(Formulario f, string carpeta, string archivo, string tipo, Action enCurso = null)
         {
             f.ElegirCarpeta(carpeta);
             f.Campo<RadioButton>(tipo).Checked = true;
             f.ElegirArchivo(archivo);
             f.Campo<CheckBox>("chkbExtensionArchivo").Checked = true;
-            f.Generar();
+            f.Generar(enCurso);
         }
 
         [Fact]
@@ -215,11 +216,7 @@ namespace CYBEDEX.Tests
             string Archivo = Path.Combine(Salida, "lista.txt");
             Formulario.Ejecutar(f =>
             {
-                f.ElegirCarpeta(Carpeta);
-                f.Campo<RadioButton>("rbtnTXT").Checked = true;
-                f.ElegirArchivo(Archivo);
-                f.Campo<CheckBox>("chkbExtensionArchivo").Checked = true;
-                f.Generar(() => f.Campo<ToolStripMenuItem>("CancelarToolStripMenuItem").PerformClick());
+                GenerarCon(f, Carpeta, Archivo, "rbtnTXT", () => f.Campo<ToolStripMenuItem>("CancelarToolStripMenuItem").PerformClick());
                 Assert.Equal("¿Estás seguro de cancelar la operación?", f.Mensajes[f.Mensajes.Count - 2]);
                 Assert.Equal("La operación fue cancelada.", f.Mensajes[f.Mensajes.Count - 1]);
                 Assert.Equal(Archivo, f.Campo<Label>("lblCrearArchivo").Text);
