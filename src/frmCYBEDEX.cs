@@ -391,6 +391,13 @@ namespace CYBEDEX
             // Validate if it has been checked at least one option or thread is busy
             if (!(backgroundWorker1.IsBusy || (!chkbFechaCreacion.Checked && !chkbFechaModificacion.Checked && !chkbRutaArchivo.Checked && !chkbExtensionArchivo.Checked && !chkbRutaCarpeta.Checked)))
             {
+                // The flags are cleared here, on the UI thread, before the worker starts. This
+                // way a previous run's empty folder, error or denied state does not leak into
+                // the new run's final message, and nothing clears what the worker sets.
+                boolCarpetaVacia = false;
+                boolExisteError = false;
+                boolAccesoDenegado = false;
+
                 backgroundWorker1.RunWorkerAsync(); 
             }
             else
@@ -419,8 +426,8 @@ namespace CYBEDEX
             try
             {
                 // The pause and the first two reports run before any file work. ReportProgress(1)
-                // is handled on the UI thread, where it shows the progress image, enables Cancel,
-                // clears the status flags and locks the controls.
+                // is handled on the UI thread, where it shows the progress image, enables Cancel
+                // and locks the controls.
                 Thread.Sleep(500);
                 // Report processing the three processes
                 this.backgroundWorker1.ReportProgress(1);
@@ -970,13 +977,6 @@ namespace CYBEDEX
                         // Show progress and enable Cancel
                         pbProgreso.Visible = true;
                         this.CancelarToolStripMenuItem.Enabled = true;
-
-                        // The flags are cleared here, on the UI thread, when a run starts. This
-                        // way a previous run's empty folder, error or denied state does not leak
-                        // into the new run's final message.
-                        boolCarpetaVacia = false;
-                        boolExisteError = false;
-                        boolAccesoDenegado = false;
 
                         // First, disable the buttons
                         BloquerarElementos();

@@ -189,7 +189,7 @@ namespace CYBEDEX.Tests
         }
 
         [Fact]
-        public void Generar_SinColumnaOCarpetaVaciaAvisaYConservaLasOpciones()
+        public void Generar_SinColumnaCarpetaVaciaOBorradaAvisaYConservaLasOpciones()
         {
             string Archivo = Path.Combine(Salida, "lista.txt");
             string Vacia = Path.Combine(Carpeta, "vacia");
@@ -206,6 +206,13 @@ namespace CYBEDEX.Tests
                 f.Campo<CheckBox>("chkbExtensionArchivo").Checked = false;
                 f.Generar();
                 Assert.Equal("Por favor selecciona la información a incluir en el archivo.", f.Mensajes[f.Mensajes.Count - 1]);
+
+                // A folder removed after it was chosen ends with the error alone, not a cancel too
+                f.ElegirCarpeta(Vacia);
+                Directory.Delete(Vacia);
+                f.Campo<CheckBox>("chkbExtensionArchivo").Checked = true;
+                f.Generar();
+                Assert.StartsWith("Ocurrió un error al intentar conectar a la carpeta seleccionada: ", f.Mensajes[f.Mensajes.Count - 1]);
             });
             Assert.False(File.Exists(Archivo));
         }
