@@ -214,13 +214,13 @@ namespace CYBEDEX
                     sfdRutaGuardarArchivo.Filter = TipoArchivo;
 
                     // Gets the name of the file without its extension
-                    string PrimeroArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
+                    string NombreArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
 
                     // Gets the path of the folder
-                    string SegundoCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
+                    string RutaCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
 
                     // Assign to the variable the path and file name with the new extension
-                    RutaGuardarArchivoListado = SegundoCarpeta + "\\" + PrimeroArchivo + ".txt";
+                    RutaGuardarArchivoListado = RutaCarpeta + "\\" + NombreArchivo + ".txt";
 
                     // Assigns the path and file name to the save file property
                     sfdRutaGuardarArchivo.FileName = RutaGuardarArchivoListado;
@@ -247,13 +247,13 @@ namespace CYBEDEX
                     sfdRutaGuardarArchivo.Filter = TipoArchivo;
 
                     // Gets the name of the file without its extension
-                    string PrimeroArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
+                    string NombreArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
 
                     // Gets the path of the folder
-                    string SegundoCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
+                    string RutaCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
 
                     // Assign to the variable the path and file name with the new extension
-                    RutaGuardarArchivoListado = SegundoCarpeta + "\\" + PrimeroArchivo + ".xls";
+                    RutaGuardarArchivoListado = RutaCarpeta + "\\" + NombreArchivo + ".xls";
 
                     // Assigns the path and file name to the save file property
                     sfdRutaGuardarArchivo.FileName = RutaGuardarArchivoListado;
@@ -280,13 +280,13 @@ namespace CYBEDEX
                     sfdRutaGuardarArchivo.Filter = TipoArchivo;
 
                     // Gets the name of the file without its extension
-                    string PrimeroArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
+                    string NombreArchivo = Path.GetFileNameWithoutExtension(RutaGuardarArchivoListado);
 
                     // Gets the path of the folder
-                    string SegundoCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
+                    string RutaCarpeta = Path.GetDirectoryName(RutaGuardarArchivoListado);
 
                     // Assign to the variable the path and file name with the new extension
-                    RutaGuardarArchivoListado = SegundoCarpeta + "\\" + PrimeroArchivo + ".xml";
+                    RutaGuardarArchivoListado = RutaCarpeta + "\\" + NombreArchivo + ".xml";
 
                     // Assigns the path and file name to the save file property
                     sfdRutaGuardarArchivo.FileName = RutaGuardarArchivoListado;
