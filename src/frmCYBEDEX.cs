@@ -817,12 +817,11 @@ namespace CYBEDEX
                     }
                 }
             }
-            catch (UnauthorizedAccessException uae)
+            catch (UnauthorizedAccessException)
             {
                 // When enumeration stops on a denied folder, the folders collected up to that
                 // point are still read for their files. boolAccesoDenegado changes the final
                 // message to say that some folders were left out.
-                string ExceptionMessage = uae.Message;
                 boolAccesoDenegado = true;
 
                 // Recursive call arrangement of folders and subfolders
@@ -838,7 +837,7 @@ namespace CYBEDEX
                         ConsultadoContenidoCarpeta(rec_ArregloCarpeta, pWorker_, pE_);
                     }// End else validation
                 } // End loop foreach
-            } // End catch UnauthorizedAccessException uae.Message
+            } // End catch UnauthorizedAccessException
             catch (Exception Ex)
             {
                 // Show error message
@@ -882,22 +881,20 @@ namespace CYBEDEX
                     }
                 } // End loop foreach
             } // End try
-            catch (UnauthorizedAccessException uae)
+            catch (UnauthorizedAccessException)
             {
-                string ExceptionMessage = uae.Message;
                 boolAccesoDenegado = true;
 
                 // Returns empty string
                 Respuesta = string.Empty;
-            }// End catch UnauthorizedAccessException uae
-            catch (Exception Ex)
+            }// End catch UnauthorizedAccessException
+            catch (Exception)
             {
-                string ExceptionMessage = Ex.Message;
                 boolAccesoDenegado = true;
 
                 // Returns empty string
                 Respuesta = string.Empty;
-            }// End catch Exception Ex
+            }// End catch Exception
 
             // Return value
             return Respuesta;
@@ -940,7 +937,7 @@ namespace CYBEDEX
             Creditos = "WELNETRA LIST\n";
             Creditos += "Copyright © WELNETRA 2015\n";
             Creditos += "Desarrollado por: Ing. Juan Pérez\n";
-            Creditos += "Versión: " + ProductVersion.ToString() + "\n";
+            Creditos += "Versión: " + ProductVersion + "\n";
             Creditos += "Contacto: ventas@software.example\n";
             Creditos += "Sitio Web: www.software.example\n";
             Creditos += "Sí WELNETRA LIST te ha sido de utilidad por favor realiza un donativo contactanos.";
